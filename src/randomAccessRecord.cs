@@ -20,18 +20,18 @@ namespace ch10_3
         public randomAccessRecord()
         {
             stNo = 0;
-            // Replaces the 20-char arrays from the field initializers with empty ones.
-            FName = "".ToCharArray();
-            LName = "".ToCharArray();
+            // Blank names of 20 spaces, so a blank record takes SIZE too.
+            fName = "";
+            lName = "";
             grade = 0.0;
         }
 
         public randomAccessRecord(int stNoValue, string FNameValue, string LNameValue, double gradeValue)
         {
             stNo = stNoValue;
-            // Only the name setters pad or cut, so names given here keep their own length.
-            FName = FNameValue.ToCharArray();
-            LName = LNameValue.ToCharArray();
+            // The name setters pad or cut the names given here to 20 chars.
+            fName = FNameValue;
+            lName = LNameValue;
             grade = gradeValue;
         }
 

@@ -26,11 +26,15 @@ namespace ch10_3
         }
 
         [Fact]
-        public void NameSettersPadOrCutToTwentyChars()
+        public void NamesArePaddedOrCutToTwentyChars()
         {
             randomAccessRecord record = new randomAccessRecord();
             record.fName = "Ann";
             record.lName = "Maximilianus-Bartholomew";
+            Assert.Equal("Ann" + new string(' ', 17), record.fName);
+            Assert.Equal("Maximilianus-Barthol", record.lName);
+            Assert.Equal(new string(' ', 20), new randomAccessRecord().fName);
+            record = new randomAccessRecord(1, "Ann", "Maximilianus-Bartholomew", 78);
             Assert.Equal("Ann" + new string(' ', 17), record.fName);
             Assert.Equal("Maximilianus-Barthol", record.lName);
         }
